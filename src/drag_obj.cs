@@ -1,0 +1,41 @@
+using UnityEngine;
+
+/// <summary>
+/// Moves its object sideways by mouse drag, except while game_state is 1.
+/// </summary>
+[System.Serializable]
+public class drag_obj : MonoBehaviour
+{
+    public virtual void Start()
+    {
+        // Cached once so each drag frame skips the transform lookup.
+        this.transform_ = this.transform;
+    }
+
+    public virtual void OnMouseDown()
+    {
+        this.mouse_touch_begin = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 0));
+    }
+
+    private Vector3 mouse_touch_begin;
+
+    private Transform transform_;
+
+    public virtual void OnMouseDrag()
+    {
+        if (main_flow.game_state == 1)
+        {
+            return;
+        }
+
+        var @__v = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 0));
+
+        var @__x = this.transform_.position.x + (@__v.x - this.mouse_touch_begin.x);
+
+        var @__pos = this.transform_.position;
+
+        @__pos.x = @__x;
+
+        this.transform_.position = @__pos;
+    }
+}
