@@ -1,0 +1,19 @@
+// Stand-in for the Unity engine, written from the scripts' calls; not Unity's own code.
+namespace UnityEngine;
+
+/// <summary>
+/// A half line from an origin along a direction.
+/// </summary>
+public struct Ray
+{
+    public Vector3 origin;
+
+    public Vector3 direction;
+
+    public Ray(Vector3 origin, Vector3 direction)
+    {
+        this.origin = origin;
+
+        this.direction = direction;
+    }
+}
