@@ -90,8 +90,6 @@ public class Host
             this.Frame(w[0] == "drag");
         }
 
-        Input.touches = new Touch[0];
-
         return this.Report();
     }
 
