@@ -37,5 +37,8 @@ public class drag_obj : MonoBehaviour
         @__pos.x = @__x;
 
         this.transform_.position = @__pos;
+
+        // The next drag frame measures only the mouse travel since this one, as the ball's steering does.
+        this.mouse_touch_begin = @__v;
     }
 }

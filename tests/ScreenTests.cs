@@ -32,7 +32,7 @@ public class ScreenTests
     [Fact]
     public void LaneFollowsTheMouseButNotWhilePlaying()
     {
-        var host = Player.Play("Endless", "click 540 960", "drag 640 960");
+        var host = Player.Play("Endless", "click 540 960", "drag 640 960", "drag 640 960");
 
         Assert.Equal(100 / 192f, Player.X("track"), 3);
 
