@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Steers the ball in endless mode and ends the run when the ball is over the object named
-/// "out_track".
+/// "out_track", or over no collider at all.
 /// </summary>
 [System.Serializable]
 public class BallController : MonoBehaviour
@@ -34,7 +34,7 @@ public class BallController : MonoBehaviour
 
         var hit = Physics2D.Raycast(@__ray.origin, @__ray.direction);
 
-        if (hit.transform.name == "out_track")
+        if (hit.transform == null || hit.transform.name == "out_track")
         {
             this.audio.Play();
 

@@ -48,7 +48,7 @@ public class balllevel : MonoBehaviour
 
             var hit = Physics2D.Raycast(@__ray.origin, @__ray.direction);
 
-            if (hit.transform.name == "out_track")
+            if (hit.transform == null || hit.transform.name == "out_track")
             {
                 this.audio.Play();
 
