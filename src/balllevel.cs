@@ -25,8 +25,6 @@ public class balllevel : MonoBehaviour
 
     public virtual void Update()
     {
-        var @__balllevel = this;
-
         // State 10 is a loss and state 5 a finished clear; both freeze the ball, as does state 0
         // before start.
         if (main_flow.game_state == 10 || main_flow.game_state == 0 || main_flow.game_state == 5)
@@ -38,7 +36,7 @@ public class balllevel : MonoBehaviour
         // only once.
         if (main_flow.game_state == 4)
         {
-            @__balllevel.Move_Position();
+            this.Move_Position();
         }
         else
         {

@@ -100,22 +100,20 @@ public class game_gui : MonoBehaviour
     /// </summary>
     private void OnGUI()
     {
-        var @__game_gui = this;
-
         game_gui.AutoResize((int)this.Swidth, (int)this.Sheight);
 
         if (main_flow.game_state == 0 || main_flow.game_state == 1)
         {
-            @__game_gui.hud();
+            this.hud();
         }
 
         if (main_flow.game_state == 10)
         {
-            @__game_gui.hud2();
+            this.hud2();
 
             // Runs after hud2, so it inherits the GUI.color alpha set there and the buttons fade
             // in with the overlay.
-            @__game_gui.Game_Over();
+            this.Game_Over();
         }
     }
 

@@ -78,29 +78,27 @@ public class game_gui_level : MonoBehaviour
 
     private void OnGUI()
     {
-        var @__game_gui_level = this;
-
         game_gui.AutoResize((int)this.Swidth, (int)this.Sheight);
 
         if (main_flow.game_state == 0 || main_flow.game_state == 1)
         {
-            @__game_gui_level.hud();
+            this.hud();
         }
 
         if (main_flow.game_state == 10)
         {
-            @__game_gui_level.hud2();
+            this.hud2();
 
-            @__game_gui_level.Game_Over();
+            this.Game_Over();
         }
 
         // hud2 runs first so that its GUI.color alpha also fades the Level_Clear labels and
         // buttons.
         if (main_flow.game_state == 5)
         {
-            @__game_gui_level.hud2();
+            this.hud2();
 
-            @__game_gui_level.Level_Clear();
+            this.Level_Clear();
         }
     }
 

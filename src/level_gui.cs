@@ -22,9 +22,7 @@ public class level_gui : MonoBehaviour
 
     private void LateUpdate()
     {
-        var @__level_gui = this;
-
-        @__level_gui.Color_Transform();
+        this.Color_Transform();
 
         if (Input.GetKeyDown(KeyCode.Escape))
         {
@@ -50,15 +48,13 @@ public class level_gui : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        var @__level_gui = this;
-
         game_gui_level.AutoResize((int)this.Swidth, (int)this.Sheight);
 
         this.gui_skin.customStyles[0].fontSize = 120;
 
         GUI.Label(new Rect(325, 70, 100, 100), "Space", this.gui_skin.customStyles[0]);
 
-        @__level_gui.Level_Buttons();
+        this.Level_Buttons();
     }
 
     private void Level_Buttons()
