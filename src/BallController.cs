@@ -49,11 +49,9 @@ public class BallController : MonoBehaviour
 
             if (this.ismove)
             {
-                var @__x = this.TrackedObject.transform.position.x + (this.currentPos.x - this.startPos.x);
-
                 var @__pos = this.TrackedObject.transform.position;
 
-                @__pos.x = @__x;
+                @__pos.x = this.TrackedObject.transform.position.x + (this.currentPos.x - this.startPos.x);
 
                 this.TrackedObject.transform.position = @__pos;
             }

@@ -74,11 +74,9 @@ public class balllevel : MonoBehaviour
 
                 if (this.ismove)
                 {
-                    var @__x = this.ball.transform.position.x + (this.currentPos.x - this.startPos.x);
-
                     var @__pos = this.ball.transform.position;
 
-                    @__pos.x = @__x;
+                    @__pos.x = this.ball.transform.position.x + (this.currentPos.x - this.startPos.x);
 
                     this.ball.transform.position = @__pos;
                 }
@@ -120,19 +118,15 @@ public class balllevel : MonoBehaviour
     {
         // Closes 10% of the gap each frame, so the speed depends on frame rate. A gap of 2 units
         // becomes 1.8, then 1.62.
-        var @__y = Mathf.Lerp(this.ball.transform.position.y, this.colider_pos.y, 0.1f);
-
         var @__pos = this.ball.transform.position;
 
-        @__pos.y = @__y;
+        @__pos.y = Mathf.Lerp(this.ball.transform.position.y, this.colider_pos.y, 0.1f);
 
         this.ball.transform.position = @__pos;
 
-        var @__x = Mathf.Lerp(this.ball.transform.position.x, this.colider_pos.x, 0.1f);
-
         @__pos = this.ball.transform.position;
 
-        @__pos.x = @__x;
+        @__pos.x = Mathf.Lerp(this.ball.transform.position.x, this.colider_pos.x, 0.1f);
 
         this.ball.transform.position = @__pos;
 
@@ -140,7 +134,7 @@ public class balllevel : MonoBehaviour
 
         // After more than one second of pulling, state 5 makes game_gui_level show the level-clear
         // screen.
-        if (!(this.time_count <= 1))
+        if (this.time_count > 1)
         {
             main_flow.game_state = 5;
         }

@@ -30,11 +30,9 @@ public class drag_obj : MonoBehaviour
 
         var @__v = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 0));
 
-        var @__x = this.transform_.position.x + (@__v.x - this.mouse_touch_begin.x);
-
         var @__pos = this.transform_.position;
 
-        @__pos.x = @__x;
+        @__pos.x = this.transform_.position.x + (@__v.x - this.mouse_touch_begin.x);
 
         this.transform_.position = @__pos;
 

@@ -243,11 +243,9 @@ public class game_gui_level : MonoBehaviour
 
     private void hud2()
     {
-        var @__a = this.gui_alpha;
-
         var @__c = GUI.color;
 
-        @__c.a = @__a;
+        @__c.a = this.gui_alpha;
 
         GUI.color = @__c;
 

@@ -115,7 +115,7 @@ public class level_gui : MonoBehaviour
         // Every half second the target flips between green and black, and the colour eases toward
         // it at rate deltaTime*3. The first flip picks green because the target starts as a zero
         // vector.
-        if (!(this.time_count <= 0.5f))
+        if (this.time_count > 0.5f)
         {
             this.time_count = 0;
 
