@@ -246,7 +246,7 @@ public class game_gui : MonoBehaviour
     {
         // Scale factors from layout to screen. A 1080x1920 screen gives 1.35 by 1.5, so a screen
         // with another aspect ratio stretches the GUI unevenly.
-        var @__resizeRatio = new Vector2(Screen.width / UnityScript.Lang.UnityBuiltins.parseFloat(screenWidth), Screen.height / UnityScript.Lang.UnityBuiltins.parseFloat(screenHeight));
+        var @__resizeRatio = new Vector2(Screen.width / (float)screenWidth, Screen.height / (float)screenHeight);
 
         GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(@__resizeRatio.x, @__resizeRatio.y, 1.0f));
     }

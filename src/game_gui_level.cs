@@ -266,7 +266,7 @@ public class game_gui_level : MonoBehaviour
 
     public static void AutoResize(int screenWidth, int screenHeight)
     {
-        var @__resizeRatio = new Vector2(Screen.width / UnityScript.Lang.UnityBuiltins.parseFloat(screenWidth), Screen.height / UnityScript.Lang.UnityBuiltins.parseFloat(screenHeight));
+        var @__resizeRatio = new Vector2(Screen.width / (float)screenWidth, Screen.height / (float)screenHeight);
 
         GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(@__resizeRatio.x, @__resizeRatio.y, 1.0f));
     }
