@@ -28,9 +28,9 @@ public class BallController : MonoBehaviour
 
         // Casts a ray from the camera through the ball's screen point to find the 2D collider
         // under the ball.
-        var @__screen_point_to_ray = Camera.main.WorldToScreenPoint(this.TrackedObject.transform.position);
+        var @__screen_point = Camera.main.WorldToScreenPoint(this.TrackedObject.transform.position);
 
-        var @__ray = Camera.main.ScreenPointToRay(@__screen_point_to_ray);
+        var @__ray = Camera.main.ScreenPointToRay(@__screen_point);
 
         var hit = Physics2D.Raycast(@__ray.origin, @__ray.direction);
 

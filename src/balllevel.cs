@@ -19,7 +19,7 @@ public class balllevel : MonoBehaviour
 
     public GameObject ball;
 
-    private Vector2 colider_pos;
+    private Vector2 collider_pos;
 
     private float time_count;
 
@@ -40,9 +40,9 @@ public class balllevel : MonoBehaviour
         }
         else
         {
-            var @__screen_point_to_ray = Camera.main.WorldToScreenPoint(this.ball.transform.position);
+            var @__screen_point = Camera.main.WorldToScreenPoint(this.ball.transform.position);
 
-            var @__ray = Camera.main.ScreenPointToRay(@__screen_point_to_ray);
+            var @__ray = Camera.main.ScreenPointToRay(@__screen_point);
 
             var hit = Physics2D.Raycast(@__ray.origin, @__ray.direction);
 
@@ -62,7 +62,7 @@ public class balllevel : MonoBehaviour
 
                     // The end collider's position becomes the target that Move_Position pulls the
                     // ball toward.
-                    this.colider_pos = hit.transform.position;
+                    this.collider_pos = hit.transform.position;
 
                     this.time_count = 0;
                 }
@@ -120,13 +120,13 @@ public class balllevel : MonoBehaviour
         // becomes 1.8, then 1.62.
         var @__pos = this.ball.transform.position;
 
-        @__pos.y = Mathf.Lerp(this.ball.transform.position.y, this.colider_pos.y, 0.1f);
+        @__pos.y = Mathf.Lerp(this.ball.transform.position.y, this.collider_pos.y, 0.1f);
 
         this.ball.transform.position = @__pos;
 
         @__pos = this.ball.transform.position;
 
-        @__pos.x = Mathf.Lerp(this.ball.transform.position.x, this.colider_pos.x, 0.1f);
+        @__pos.x = Mathf.Lerp(this.ball.transform.position.x, this.collider_pos.x, 0.1f);
 
         this.ball.transform.position = @__pos;
 

@@ -14,10 +14,10 @@ public class drag_obj : MonoBehaviour
 
     public virtual void OnMouseDown()
     {
-        this.mouse_touch_begin = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 0));
+        this.last_mouse_pos = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 0));
     }
 
-    private Vector3 mouse_touch_begin;
+    private Vector3 last_mouse_pos;
 
     private Transform transform_;
 
@@ -32,11 +32,11 @@ public class drag_obj : MonoBehaviour
 
         var @__pos = this.transform_.position;
 
-        @__pos.x = this.transform_.position.x + (@__v.x - this.mouse_touch_begin.x);
+        @__pos.x = this.transform_.position.x + (@__v.x - this.last_mouse_pos.x);
 
         this.transform_.position = @__pos;
 
         // The next drag frame measures only the mouse travel since this one, as the ball's steering does.
-        this.mouse_touch_begin = @__v;
+        this.last_mouse_pos = @__v;
     }
 }
